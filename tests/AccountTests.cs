@@ -22,12 +22,11 @@ namespace IG14TestControls.Tests
 		}
 
 		/// <summary>
-		/// Fills in and sends Register.aspx, opened with the given ReturnUrl query.
+		/// Fills in and sends Register.aspx, opened with the given ReturnUrl query, as a new visitor.
 		/// </summary>
-		private static Browser Register(Browser browser, string userName, string query)
+		private static Browser Register(string userName, string query)
 		{
-			browser.Get("Account/Register.aspx" + query);
-			return browser.Post(new Dictionary<string, string>
+			return new Browser().Get("Account/Register.aspx" + query).Post(new Dictionary<string, string>
 			{
 				{ Wizard + "ctl02$UserName", userName },
 				{ Wizard + "ctl02$Password", "Secret#1" },
@@ -57,7 +56,7 @@ namespace IG14TestControls.Tests
 		public void RegisterSignsInAndReturns()
 		{
 			string userName = NewUserName();
-			Browser browser = Register(new Browser(), userName, "?ReturnUrl=%2fAbout.aspx");
+			Browser browser = Register(userName, "?ReturnUrl=%2fAbout.aspx");
 			Assert.Equal(new[] { "/About.aspx" }, browser.Redirects);
 			Assert.True(browser.SignedIn);
 			Assert.Contains(userName, browser.Html);
@@ -70,7 +69,7 @@ namespace IG14TestControls.Tests
 		[InlineData("//example.com/x"), InlineData("/\\example.com/x"), InlineData("http://example.com/x"), InlineData(" /About.aspx")]
 		public void RegisterRefusesNonLocalReturnUrl(string returnUrl)
 		{
-			Browser browser = Register(new Browser(), NewUserName(), "?ReturnUrl=" + Uri.EscapeDataString(returnUrl));
+			Browser browser = Register(NewUserName(), "?ReturnUrl=" + Uri.EscapeDataString(returnUrl));
 			Assert.Equal(new[] { "/" }, browser.Redirects);
 			Assert.True(browser.SignedIn);
 		}
@@ -82,8 +81,8 @@ namespace IG14TestControls.Tests
 		public void RegisterRefusesTakenName()
 		{
 			string userName = NewUserName();
-			Register(new Browser(), userName, "");
-			Browser browser = Register(new Browser(), userName, "");
+			Register(userName, "");
+			Browser browser = Register(userName, "");
 			Assert.Empty(browser.Redirects);
 			Assert.Contains("Please enter a different user name.", browser.Html);
 			Assert.False(browser.SignedIn);
@@ -96,7 +95,7 @@ namespace IG14TestControls.Tests
 		public void LogInChecksThePassword()
 		{
 			string userName = NewUserName();
-			Register(new Browser(), userName, "");
+			Register(userName, "");
 			Assert.True(LogIn(userName, "Secret#1").SignedIn);
 			Browser browser = LogIn(userName, "Wrong#1");
 			Assert.False(browser.SignedIn);
@@ -123,7 +122,7 @@ namespace IG14TestControls.Tests
 			Assert.StartsWith("/Account/Login.aspx?ReturnUrl=", new Browser().Get("Account/ChangePassword.aspx").Redirects[0]);
 
 			string userName = NewUserName();
-			Browser browser = Register(new Browser(), userName, "").Get("Account/ChangePassword.aspx").Post(new Dictionary<string, string>
+			Browser browser = Register(userName, "").Get("Account/ChangePassword.aspx").Post(new Dictionary<string, string>
 			{
 				{ ChangeForm + "ChangePasswordContainerID$CurrentPassword", "Secret#1" },
 				{ ChangeForm + "ChangePasswordContainerID$NewPassword", "Secret#2" },
@@ -143,7 +142,7 @@ namespace IG14TestControls.Tests
 		[Fact]
 		public void LogOutThroughTheMaster()
 		{
-			Browser browser = Register(new Browser(), NewUserName(), "");
+			Browser browser = Register(NewUserName(), "");
 			Assert.DoesNotContain(">Log In</a>", browser.Html);
 			browser.Click("Logout");
 			Assert.False(browser.SignedIn);
