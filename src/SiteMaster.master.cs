@@ -35,7 +35,7 @@ namespace IG14TestControls
 		/// </summary>
 		protected void webNavigation_ItemSelected(object sender, Infragistics.Web.UI.NavigationControls.ExplorerBarItemSelectedEventArgs e)
 		{
-			string destPage = e.NewSelectedItem.Value.ToString();
+			string destPage = e.NewSelectedItem.Value;
 			if (destPage != "")
 				this.Response.Redirect(destPage);
 		}
